@@ -20,11 +20,13 @@ namespace StartKids
         {
             InitializeComponent();
 
-            // Starting state must match the XAML. All three views are visible there and viewPaint
-            // is declared last, so it is drawn on top until a tab is tapped.
+            // Starting state is the Paint tab. All three views are visible in the XAML, so hide
+            // viewColor and viewText as btnPaint_Clicked does.
             lblPaint.HeightRequest = 20;
             lblColor.HeightRequest = 0;
             lblText.HeightRequest = 0;
+            viewColor.IsVisible = false;
+            viewText.IsVisible = false;
             grdBarBottom.BackgroundColor = Color.CadetBlue;
 
             //Display Advertisement
@@ -78,7 +80,7 @@ namespace StartKids
 
         private void btnCloseAd_Tapped(object sender, EventArgs e)
         {
-          
+            frmAdvertisement.IsVisible = false;
         }
         #endregion
 
