@@ -2,7 +2,6 @@
 // (Android, iOS, GTK, WPF) is served or runs here. Xamarin.Forms 5 wants platform services and the
 // system resources before `new Application`; this file gives both, as a device would.
 using System;
-using System.IO.IsolatedStorage;
 using System.IO;
 using System.Reflection;
 using System.Threading;
