@@ -101,9 +101,7 @@ namespace StartKids
         {
             // Connectivity is only checked once, when the page is built. The banner is not shown
             // again if the connection comes back later.
-            bool check = false;
-            if (Plugin.Connectivity.CrossConnectivity.Current.IsConnected) check = true;
-            return check;
+            return Plugin.Connectivity.CrossConnectivity.Current.IsConnected;
         }
         #endregion
 
